@@ -1,0 +1,45 @@
+using EnvDTE;
+using Microsoft.VisualStudio.TemplateWizard;
+using System.Collections.Generic;
+
+namespace Quadato.Wizards
+{
+    /// <summary>
+    /// Wizard that runs before creating the project.
+    /// Shows dialog with detailed wizard description and user choices.
+    /// </summary>
+    public class XMLProcessorWizard : WizardBase
+    {
+        public XMLProcessorWizard()
+        {
+        }
+
+        /// <summary>
+        /// Shows the processor dialog, then adds three replacements for the template.
+        /// </summary>
+        protected override void internalRunStarted(object A_0, Dictionary<string, string> A_1,
+            WizardRunKind A_2, object[] A_3)
+        {
+            XMLProcessorControl l_pWizardControl = new XMLProcessorControl(ProgrammingLanguage);
+            showDialog(l_pWizardControl);
+
+            // VB templates receive True/False and C# templates true/false, so the substituted
+            // literal matches each language's casing.
+            string l_strTrue = "true";
+            string l_strFalse = "false";
+            if (ProgrammingLanguage == Language.VisualBasic)
+            {
+                l_strTrue = "True";
+                l_strFalse = "False";
+            }
+
+            A_1.Add("$canExport$", (l_pWizardControl.CanExport ?
+                l_strTrue : l_strFalse));
+            A_1.Add("$canImport$", (l_pWizardControl.CanImport ?
+                l_strTrue : l_strFalse));
+            // Passed as typed; an empty text box gives an empty category.
+            A_1.Add("$categoryName$", l_pWizardControl.ProcessorCategory);
+        }
+
+    }
+}
