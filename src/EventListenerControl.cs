@@ -60,7 +60,7 @@ namespace Quadato.Wizards
 
 				// VB templates get their own header image. Every other language uses the default
 				// one.
-				if (m_nLanguage == Language.VBNet)
+				if (m_nLanguage == Language.VisualBasic)
 				{
 					imageName = "VBEventListenerHeadImage";
 				}

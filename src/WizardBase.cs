@@ -21,7 +21,7 @@ namespace Quadato.Wizards
 		public WizardBase(ProjectType nProjectType)
 		{
 			m_nProjectType = nProjectType;
-			m_nProgrammingLanguage = Language.C;
+			m_nProgrammingLanguage = Language.CSharp;
 		}
 
 		public WizardBase()
@@ -101,11 +101,11 @@ namespace Quadato.Wizards
 
 		/// <summary>
 		/// Only "VisualBasic" selects VB.NET. A missing $wizarddata$ entry, a missing Language node
-		/// or any other value leaves C.
+		/// or any other value leaves C#.
 		/// </summary>
 		private void initCurrentLanguage(Dictionary<string, string> replacementsDictionary)
 		{
-			Language nLanguage = Language.C;
+			Language nLanguage = Language.CSharp;
 			string strWizardData;
 			if (replacementsDictionary.TryGetValue("$wizarddata$", out strWizardData))
 			{
@@ -124,7 +124,7 @@ namespace Quadato.Wizards
 						{
 							if (childNode.HasChildNodes && String.Equals(childNode.FirstChild.Value, "VisualBasic"))
 							{
-								nLanguage = Language.VBNet;
+								nLanguage = Language.VisualBasic;
 							}
 							break;
 						}
