@@ -17,9 +17,10 @@ namespace Quadato.Wizards.Tests
         [Fact]
         public void Dialog_ShowsHeaderOfControl_AndHelpOpensItsUrl()
         {
-            // Mono's Help.ShowHelp starts MONO_HELP_VIEWER with the URL; this viewer writes it down.
+            // Mono's Help.ShowHelp starts MONO_HELP_VIEWER with the URL; this viewer writes it down,
+            // and renames the file only once it is written.
             string l_strViewer = Path.Combine(Path.GetTempPath(), "wizards-tests-viewer-" + Guid.NewGuid());
-            File.WriteAllText(l_strViewer, "#!/bin/sh\necho \"$1\" > \"$0.out\"\n");
+            File.WriteAllText(l_strViewer, "#!/bin/sh\necho \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" \"$0.out\"\n");
             Process.Start("chmod", "+x " + l_strViewer).WaitForExit();
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", l_strViewer);
             string l_strMainHead = null, l_strSubHead = null;
