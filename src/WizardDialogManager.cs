@@ -31,6 +31,10 @@ namespace Quadato.Wizards
 			pWizardMainDialog.HelpFileURL = m_pWizardControl.HelpFileURL;
 
 			DialogResult result = pWizardMainDialog.ShowDialog();
+			// The wizard reads its control once the dialog has closed, so the control is taken off
+			// the form before the form, with its own controls, is disposed.
+			m_pWizardControl.UserControl.Parent = null;
+			pWizardMainDialog.Dispose();
 
 			System.GC.KeepAlive(this);
 

@@ -25,9 +25,13 @@ namespace Quadato.Wizards.Tests
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", l_strViewer);
             string l_strMainHead = null, l_strSubHead = null;
             System.Drawing.Image l_pImage = null;
+            WizardMainDialog l_pDialog = null;
+            UserControl l_pHostedControl = null;
 
             WizardRun.Run(new EventListenerWizard(), "<Language>VisualBasic</Language>", (pDialog, pControl) =>
             {
+                l_pDialog = pDialog;
+                l_pHostedControl = pControl;
                 l_strMainHead = WizardRun.Field<Label>(pDialog, "m_pMainHeadText").Text;
                 l_strSubHead = WizardRun.Field<Label>(pDialog, "m_pSubHeadText").Text;
                 l_pImage = WizardRun.Field<PictureBox>(pDialog, "m_pTitlePictureBox").Image;
@@ -41,6 +45,9 @@ namespace Quadato.Wizards.Tests
             Assert.False(string.IsNullOrEmpty(l_strMainHead));
             Assert.False(string.IsNullOrEmpty(l_strSubHead));
             Assert.NotNull(l_pImage);
+            // The closed dialog is disposed; the wizard's control, still to be read, is not.
+            Assert.True(l_pDialog.IsDisposed);
+            Assert.False(l_pHostedControl.IsDisposed);
             for (int i = 0; i < 100 && !File.Exists(l_strViewer + ".out"); i++)
             {
                 Thread.Sleep(50);
