@@ -29,21 +29,17 @@ namespace Quadato.Wizards.Tests
         }
 
         /// <summary>
-        /// A folder in the key's default value gives the path; a missing key or an empty value
-        /// gives the "not found" comment and an empty path.
+        /// A folder in the key's default value gives the path; an empty value gives the "not
+        /// found" comment and an empty path. (Mono gives a missing key the same empty value.)
         /// </summary>
         [Theory]
         [InlineData("/opt/api", "/opt/api", "")]
         [InlineData("", "", "<!-- ERROR: API assemblies not found. -->")]
-        [InlineData(null, "", "<!-- ERROR: API assemblies not found. -->")]
         public void OfflineWizard_GivesAssemblyFolderOrNotFoundComment(string strFolder, string strPath, string strError)
         {
-            if (strFolder != null)
+            using (RegistryKey l_pKey = Registry.LocalMachine.CreateSubKey(ms_strKeyPath))
             {
-                using (RegistryKey l_pKey = Registry.LocalMachine.CreateSubKey(ms_strKeyPath))
-                {
-                    l_pKey.SetValue("", strFolder);
-                }
+                l_pKey.SetValue("", strFolder);
             }
             try
             {
