@@ -33,26 +33,26 @@ namespace Quadato.Wizards
 
         #endregion
 
-        protected override void internalRunStarted(object A_0, Dictionary<string, string> A_1,
-            WizardRunKind A_2, object[] A_3)
+        protected override void internalRunStarted(object automationObject,
+            Dictionary<string, string> replacementsDictionary, WizardRunKind runKind, object[] customParams)
         {
             // Both placeholders are always added together, so the template can reference both.
             // When the path is missing, $api_error$ becomes an XML comment and $assembly_path$ an
             // empty string.
-            if (A_1 != null)
+            if (replacementsDictionary != null)
             {
                 // GetValue returns null when the key is absent; "as string" also turns a
                 // non-string value into null.
                 string l_strPath = Registry.GetValue(ms_strAssemblyRegistryKey, "", "") as string;
                 if (!(l_strPath == null || l_strPath.Length == 0))
                 {
-                    A_1.Add(ms_strAPIError, "");
-                    A_1.Add(ms_strAssemblyPath, l_strPath);
+                    replacementsDictionary.Add(ms_strAPIError, "");
+                    replacementsDictionary.Add(ms_strAssemblyPath, l_strPath);
                 }
                 else
                 {
-                    A_1.Add(ms_strAPIError, ms_strAPINotFound);
-                    A_1.Add(ms_strAssemblyPath, string.Empty);
+                    replacementsDictionary.Add(ms_strAPIError, ms_strAPINotFound);
+                    replacementsDictionary.Add(ms_strAssemblyPath, string.Empty);
                 }
             }
         }

@@ -22,8 +22,8 @@ namespace Quadato.Wizards
         /// Shows the check-type dialog, then adds the template replacements. Dictionary.Add throws
         /// on a key that is already present, so each key must be added only once per run.
         /// </summary>
-        protected override void internalRunStarted(object A_0, Dictionary<string, string> A_1, 
-            WizardRunKind A_2, object[] A_3)
+        protected override void internalRunStarted(object automationObject,
+            Dictionary<string, string> replacementsDictionary, WizardRunKind runKind, object[] customParams)
         {
             VerificationControl l_pWizardControl = new VerificationControl(ProgrammingLanguage);
             showDialog(l_pWizardControl);
@@ -41,7 +41,7 @@ namespace Quadato.Wizards
             if (l_pWizardControl.CheckType.Equals("Base"))
             {
                 l_strBaseClassesName.Append("Quadato.EplApi.EServices.Verification");
-                A_1.Add("$baseVerification$", "1");
+                replacementsDictionary.Add("$baseVerification$", "1");
             }
             else if (l_pWizardControl.CheckType.Equals("Function"))
             {
@@ -53,7 +53,7 @@ namespace Quadato.Wizards
                     // Quadato.EplApi.EServices.IFunctionVerification".
                     l_strBaseClassesName.Append(", Quadato.EplApi.EServices.IFunctionVerification");
                 }
-                A_1.Add("$functionVerification$", "1");
+                replacementsDictionary.Add("$functionVerification$", "1");
             }
             else if (l_pWizardControl.CheckType.Equals("Interuption point"))
             {
@@ -62,7 +62,7 @@ namespace Quadato.Wizards
                 {
                     l_strBaseClassesName.Append(", Quadato.EplApi.EServices.IInterruptionPointVerification");
                 }
-                A_1.Add("$interruptionVerification$", "1");
+                replacementsDictionary.Add("$interruptionVerification$", "1");
             }
             else if (l_pWizardControl.CheckType.Equals("Potential"))
             {
@@ -71,11 +71,11 @@ namespace Quadato.Wizards
                 {
                     l_strBaseClassesName.Append(", Quadato.EplApi.EServices.IPotentialVerification");
                 }
-                A_1.Add("$potentialVerification$", "1");
+                replacementsDictionary.Add("$potentialVerification$", "1");
             }
-            A_1.Add("$baseClassesNames$", l_strBaseClassesName.ToString());
+            replacementsDictionary.Add("$baseClassesNames$", l_strBaseClassesName.ToString());
 
-            A_1.Add("$messageNumber$", l_pWizardControl.MessageId);
+            replacementsDictionary.Add("$messageNumber$", l_pWizardControl.MessageId);
         }
     }
 }

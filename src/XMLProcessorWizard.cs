@@ -17,8 +17,8 @@ namespace Quadato.Wizards
         /// <summary>
         /// Shows the processor dialog, then adds three replacements for the template.
         /// </summary>
-        protected override void internalRunStarted(object A_0, Dictionary<string, string> A_1,
-            WizardRunKind A_2, object[] A_3)
+        protected override void internalRunStarted(object automationObject,
+            Dictionary<string, string> replacementsDictionary, WizardRunKind runKind, object[] customParams)
         {
             XMLProcessorControl l_pWizardControl = new XMLProcessorControl(ProgrammingLanguage);
             showDialog(l_pWizardControl);
@@ -33,12 +33,12 @@ namespace Quadato.Wizards
                 l_strFalse = "False";
             }
 
-            A_1.Add("$canExport$", (l_pWizardControl.CanExport ?
+            replacementsDictionary.Add("$canExport$", (l_pWizardControl.CanExport ?
                 l_strTrue : l_strFalse));
-            A_1.Add("$canImport$", (l_pWizardControl.CanImport ?
+            replacementsDictionary.Add("$canImport$", (l_pWizardControl.CanImport ?
                 l_strTrue : l_strFalse));
             // Passed as typed; an empty text box gives an empty category.
-            A_1.Add("$categoryName$", l_pWizardControl.ProcessorCategory);
+            replacementsDictionary.Add("$categoryName$", l_pWizardControl.ProcessorCategory);
         }
 
     }
