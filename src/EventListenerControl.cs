@@ -14,18 +14,18 @@ namespace Quadato.Wizards
 		{
 			// The flag stays false if InitializeComponent throws, and the partly built control is
 			// then disposed before the exception propagates.
-			bool useException = false;
+			bool l_bComponentsInitialized = false;
 			
 			try
 			{
 				m_nLanguage = nLanguage;
 				InitializeComponent();
 
-				useException = true;
+				l_bComponentsInitialized = true;
 			}
 			finally
 			{
-				if (!useException)
+				if (!l_bComponentsInitialized)
 				{
 					base.Dispose(true);
 				}

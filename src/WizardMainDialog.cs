@@ -22,18 +22,18 @@ namespace Quadato.Wizards
         {
             // If InitializeComponent throws, the partly built form is disposed before the
             // exception leaves the constructor.
-            bool l_pComponentsInitialized = false;
+            bool l_bComponentsInitialized = false;
 
             try
             {
                 // Required by Visual Studio .NET Windows Forms designer
                 InitializeComponent();
 
-                l_pComponentsInitialized = true;
+                l_bComponentsInitialized = true;
             }
             finally
             {
-                if (!l_pComponentsInitialized)
+                if (!l_bComponentsInitialized)
                 {
                     base.Dispose(true);
                 }

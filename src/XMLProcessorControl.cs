@@ -19,7 +19,7 @@ namespace Quadato.Wizards
         {
             // If InitializeComponent throws, the partly built control is disposed before the
             // exception leaves the constructor.
-            bool l_pComponentsInitialized = false;
+            bool l_bComponentsInitialized = false;
             try
             {
                 // Only used by HeadImage to choose the Visual Basic or C# image.
@@ -27,11 +27,11 @@ namespace Quadato.Wizards
                 // Required by Visual Studio .NET Windows Forms designer
                 InitializeComponent();
 
-                l_pComponentsInitialized = true;
+                l_bComponentsInitialized = true;
             }
             finally
             {
-                if (!l_pComponentsInitialized)
+                if (!l_bComponentsInitialized)
                 {
                     base.Dispose(true);
                 }
