@@ -40,8 +40,7 @@ namespace Quadato.Wizards
 
 		private WizardsResourcesManager()
 		{
-			Assembly tAssembly = Assembly.GetExecutingAssembly();
-			m_pResourceManager = new ResourceManager("Wizards", tAssembly);
+			m_pResourceManager = new ResourceManager("Wizards", Assembly.GetExecutingAssembly());
 		}
 
 		private readonly static WizardsResourcesManager	sm_pInstance = new WizardsResourcesManager();
